@@ -64,7 +64,12 @@ namespace ResChangerBve2.Tests
             {
                 File.WriteAllBytes(PathOf("BVE.exe"), StandIn());
             }
-            Open(MD5.Create().ComputeHash(StandIn()));
+            Open(StandInChecksum());
+        }
+
+        protected static byte[] StandInChecksum()
+        {
+            return MD5.Create().ComputeHash(StandIn());
         }
 
         /// <summary>Opens the form with the given reference checksum and waits until it has been shown.</summary>

@@ -9,7 +9,7 @@ namespace ResChangerBve2.Tests
         [Fact]
         public void OpensOnlyBehindTheBveCheck()
         {
-            byte[] Checksum = System.Security.Cryptography.MD5.Create().ComputeHash(StandIn());
+            byte[] Checksum = StandInChecksum();
             Open(Checksum);
             Assert.Equal("The BVE.exe could not be found in the working directory. Place this program inside the BVE 2 directory and run it from there.", Messages[0]);
             Assert.True(Changer.IsDisposed);
