@@ -21,7 +21,7 @@ namespace ResChangerBve2.Tests
             Assert.True(Get<Panel>("panelFullscreenCustom").Visible);
             Modes.SelectedIndex = 3;
             Assert.False(Get<Panel>("panelFullscreenCustom").Visible);
-            Assert.Equal(new[] { "1024", "768", "16", "70" }, new[] { "Width", "Height", "BitsPerPixel", "Frequency" }.Select(Name => Get<TextBox>("textboxFullscreen" + Name).Text));
+            Assert.Equal(new[] { "1024", "768", "16", "70" }, FullscreenFields().Select(Field => Field.Text));
 
             // On its own the list selects the 640 x 480 mode of the highest bit depth, then frequency.
             Changer.Close();

@@ -19,7 +19,7 @@ namespace ResChangerBve2.Tests
     public abstract class FormDriver : IDisposable
     {
         protected static readonly string Folder = Application.StartupPath;
-        protected const string RegistryKeyName = @"HKEY_CURRENT_USER\Software\VB and VBA Program Settings\BVE\Settings";
+        protected const string SettingsKey = @"Software\VB and VBA Program Settings\BVE\Settings";
         protected readonly List<string> Messages = new List<string>();
         protected formChanger Changer;
         private readonly Timer MessageBoxCloser = new Timer();
@@ -99,6 +99,12 @@ namespace ResChangerBve2.Tests
             return (T)Changer.Controls.Find(Name, true)[0];
         }
 
+        /// <summary>The custom fullscreen fields: width, height, bits per pixel and frequency.</summary>
+        protected TextBox[] FullscreenFields()
+        {
+            return new[] { Get<TextBox>("textboxFullscreenWidth"), Get<TextBox>("textboxFullscreenHeight"), Get<TextBox>("textboxFullscreenBitsPerPixel"), Get<TextBox>("textboxFullscreenFrequency") };
+        }
+
         protected void Click(string Name)
         {
             Get<Button>(Name).PerformClick();
@@ -120,7 +126,7 @@ namespace ResChangerBve2.Tests
                     File.Delete(Name);
                 }
             }
-            using (RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\VB and VBA Program Settings\BVE\Settings", true))
+            using (RegistryKey Key = Registry.CurrentUser.OpenSubKey(SettingsKey, true))
             {
                 if (Key != null) Key.DeleteValue("DrawDistance", false);
             }

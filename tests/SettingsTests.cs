@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -17,10 +18,8 @@ namespace ResChangerBve2.Tests
             Get<TextBox>("textboxWindowHeight").Text = "600";
             ComboBox Modes = Get<ComboBox>("comboboxFullscreenResolution");
             Modes.SelectedIndex = Modes.Items.Count - 1;
-            Get<TextBox>("textboxFullscreenWidth").Text = "1280";
-            Get<TextBox>("textboxFullscreenHeight").Text = "1024";
-            Get<TextBox>("textboxFullscreenBitsPerPixel").Text = "16";
-            Get<TextBox>("textboxFullscreenFrequency").Text = "85";
+            string[] Custom = { "1280", "1024", "16", "85" };
+            for (int i = 0; i < 4; i++) FullscreenFields()[i].Text = Custom[i];
             Get<ComboBox>("comboboxLayout").SelectedIndex = 2;
             Get<CheckBox>("checkboxStation").Checked = false;
             Get<CheckBox>("checkboxShake").Checked = false;
@@ -34,7 +33,7 @@ namespace ResChangerBve2.Tests
             Assert.Equal("800", Get<TextBox>("textboxWindowWidth").Text);
             Assert.Equal("600", Get<TextBox>("textboxWindowHeight").Text);
             Assert.Equal(Get<ComboBox>("comboboxFullscreenResolution").Items.Count - 1, Get<ComboBox>("comboboxFullscreenResolution").SelectedIndex);
-            Assert.Equal(new[] { "1280", "1024", "16", "85" }, new[] { Get<TextBox>("textboxFullscreenWidth").Text, Get<TextBox>("textboxFullscreenHeight").Text, Get<TextBox>("textboxFullscreenBitsPerPixel").Text, Get<TextBox>("textboxFullscreenFrequency").Text });
+            Assert.Equal(Custom, FullscreenFields().Select(Field => Field.Text));
             Assert.Equal(2, Get<ComboBox>("comboboxLayout").SelectedIndex);
             Assert.False(Get<CheckBox>("checkboxStation").Checked);
             Assert.False(Get<CheckBox>("checkboxShake").Checked);
@@ -80,7 +79,7 @@ namespace ResChangerBve2.Tests
             Open();
             Get<ComboBox>("comboboxViewingDistance").SelectedIndex = 7;
             Click("buttonPatch");
-            Assert.Equal("7", Registry.GetValue(RegistryKeyName, "DrawDistance", null));
+            Assert.Equal("7", Registry.GetValue(@"HKEY_CURRENT_USER\" + SettingsKey, "DrawDistance", null));
             Open();
             Assert.Equal(7, Get<ComboBox>("comboboxViewingDistance").SelectedIndex);
             Changer.Close();
@@ -88,7 +87,7 @@ namespace ResChangerBve2.Tests
             // A missing value reads as "400", out of range; a value that is no number fails to parse.
             foreach (string Value in new[] { null, "far" })
             {
-                using (RegistryKey Key = Registry.CurrentUser.CreateSubKey(@"Software\VB and VBA Program Settings\BVE\Settings"))
+                using (RegistryKey Key = Registry.CurrentUser.CreateSubKey(SettingsKey))
                 {
                     if (Value == null) Key.DeleteValue("DrawDistance"); else Key.SetValue("DrawDistance", Value);
                 }
