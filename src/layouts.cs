@@ -133,7 +133,7 @@ namespace ResChangerBve2 {
 			new LayoutElement(223651L, true, (short)328, Adjustment.Vertical),
 			new LayoutElement(223718L, true, (short)0, Adjustment.None),
 			new LayoutElement(223720L, true, (short)440, Adjustment.Vertical),
-			new LayoutElement(223722L, true, (short)481, Adjustment.Horizontal),
+			new LayoutElement(223722L, true, (short)480, Adjustment.Horizontal),
 			new LayoutElement(223771L, true, (short)496, Adjustment.Horizontal),
 			new LayoutElement(223773L, true, (short)256, Adjustment.Vertical),
 			new LayoutElement(223820L, true, (short)544, Adjustment.Horizontal),
