@@ -246,9 +246,8 @@ namespace ResChangerBve2
                 // Per the parse below, the value is an index. The default "400" is out of range
                 // for a 24-item list, so it falls back to index 15, which is the "400" entry. Any
                 // parse or registry failure also falls back to 15.
-                string KeyValue = Microsoft.Win32.Registry.GetValue(RegistryKeyName, RegistryViewingDistanceValueName, "400").ToString();
-                int KeyValue2 = int.Parse(KeyValue);
-                comboboxViewingDistance.SelectedIndex = KeyValue2 >= 0 & KeyValue2 < comboboxViewingDistance.Items.Count ? KeyValue2 : 15;
+                int Index = int.Parse(Microsoft.Win32.Registry.GetValue(RegistryKeyName, RegistryViewingDistanceValueName, "400").ToString());
+                comboboxViewingDistance.SelectedIndex = Index >= 0 & Index < comboboxViewingDistance.Items.Count ? Index : 15;
             }
             catch
             {
@@ -1132,7 +1131,7 @@ namespace ResChangerBve2
                 Cfg.CabWidth = SelectedCabSize.Width + RealWidth - SelectedLayout.ReferenceWidth;
                 // The height keeps the cab's aspect ratio and is rounded. Example: 1024 * 480 /
                 // 640 = 768.
-                Cfg.CabHeight = (int)Math.Round((double)Cfg.CabWidth * (double)SelectedCabSize.Height / (double)SelectedCabSize.Width);
+                Cfg.CabHeight = (int)Math.Round((double)Cfg.CabWidth * SelectedCabSize.Height / SelectedCabSize.Width);
                 Cfg.BackgroundColorR = labelBackColor.BackColor.R;
                 Cfg.BackgroundColorG = labelBackColor.BackColor.G;
                 Cfg.BackgroundColorB = labelBackColor.BackColor.B;
@@ -1146,8 +1145,7 @@ namespace ResChangerBve2
                 // BVE.exe is replaced with the embedded starter, and the patched program lives in
                 // Game.exe. This is why Run starts BveFile and not GameFile.
                 System.IO.File.WriteAllBytes(BveFile, ResChangerBve2.Properties.Resources.Bve2Starter);
-                string FileName = GameFile;
-                using (FileStream FS = new FileStream(FileName, FileMode.Open, FileAccess.Write, FileShare.Read))
+                using (FileStream FS = new FileStream(GameFile, FileMode.Open, FileAccess.Write, FileShare.Read))
                 {
                     using (BinaryWriter BW = new BinaryWriter(FS))
                     {
@@ -1327,7 +1325,6 @@ namespace ResChangerBve2
                 if (Layout.Elements[i].Value is short)
                 {
                     short v = (short)Layout.Elements[i].Value;
-                    short n = v;
                     int h;
                     if (Layout.Elements[i].Adjust == Layouts.Adjustment.Horizontal)
                     {
@@ -1348,7 +1345,7 @@ namespace ResChangerBve2
                     // size. The difference between the target size and that reference is added to
                     // it. Example: stored 100, reference width 640, target width 800 gives 100 +
                     // 160 = 260.
-                    v = (short)(n + h);
+                    v = (short)(v + h);
                     if (Layout.Elements[i].ConvertToTwips)
                     {
                         // BVE takes these positions in twips at 15 per pixel, so 260 px becomes
@@ -1360,7 +1357,7 @@ namespace ResChangerBve2
                     // layout does not matter. A later WriteLayout call overwrites any offset an
                     // earlier call also wrote.
                     Writer.BaseStream.Position = Layout.Elements[i].Offset;
-                    Writer.Write((short)v);
+                    Writer.Write(v);
                 }
                 else if (Layout.Elements[i].Value is float)
                 {
@@ -1368,13 +1365,13 @@ namespace ResChangerBve2
                     // Float elements follow the same rule as short elements, but they are not
                     // narrowed to 16 bits. Example: 10.5 at width 800 against reference 640 gives
                     // 170.5, and 2557.5 after twips conversion.
-                    v += Layout.Elements[i].Adjust == Layouts.Adjustment.Horizontal ? (float)(Width - Layout.ReferenceWidth) : Layout.Elements[i].Adjust == Layouts.Adjustment.Vertical ? (float)(Height - Layout.ReferenceHeight) : 0;
+                    v += Layout.Elements[i].Adjust == Layouts.Adjustment.Horizontal ? Width - Layout.ReferenceWidth : Layout.Elements[i].Adjust == Layouts.Adjustment.Vertical ? Height - Layout.ReferenceHeight : 0;
                     if (Layout.Elements[i].ConvertToTwips)
                     {
                         v *= 15;
                     }
                     Writer.BaseStream.Position = Layout.Elements[i].Offset;
-                    Writer.Write((float)v);
+                    Writer.Write(v);
                 }
                 else if (Layout.Elements[i].Value is byte[])
                 {
