@@ -338,8 +338,8 @@ namespace ResChangerBve2
                     checkboxStop.Enabled = false;
                     checkboxShake.Enabled = false;
                     // The condensed layout cannot resize the cab, so it forces original size. This
-                    // in turn re-triggers the cab handler with index 1, which does nothing.
-                    comboboxCab.SelectedIndex = 1;
+                    // in turn re-triggers the cab handler with None, which does nothing.
+                    comboboxCab.SelectedIndex = (int)CabInterpolationMethod.None;
                     break;
                 case 2:
                     pictureboxLayout.Image = ResChangerBve2.Properties.Resources.CompactLayout;
@@ -370,9 +370,9 @@ namespace ResChangerBve2
 
         private void comboboxCab_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Indexes above 1 mean a scaled cab. The condensed layout cannot resize the cab, so it
-            // switches to classic, and custom selection is turned on.
-            if (comboboxCab.SelectedIndex > 1)
+            // Indexes above None mean a scaled cab. The condensed layout cannot resize the cab, so
+            // it switches to classic, and custom selection is turned on.
+            if (comboboxCab.SelectedIndex > (int)CabInterpolationMethod.None)
             {
                 if (comboboxLayout.SelectedIndex == 1) comboboxLayout.SelectedIndex = 0;
                 checkboxCustomSelection.Checked = true;
@@ -383,9 +383,9 @@ namespace ResChangerBve2
         {
             // A scaled cab is only kept while custom selection is on. Unchecking it returns the
             // cab to original size.
-            if (checkboxCustomSelection.Checked == false & comboboxCab.SelectedIndex > 1)
+            if (checkboxCustomSelection.Checked == false & comboboxCab.SelectedIndex > (int)CabInterpolationMethod.None)
             {
-                comboboxCab.SelectedIndex = 1;
+                comboboxCab.SelectedIndex = (int)CabInterpolationMethod.None;
             }
         }
 
